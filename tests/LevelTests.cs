@@ -42,6 +42,7 @@ public class LevelTests
     [Fact]
     public void LoadSceneOrQuit()
     {
+        Application.quitAsked = false;
         new SceneChange().ChangeScene("Level2");
         Assert.Equal(("Level2", false), (loadedScene, Application.quitAsked));
         new SceneChange().ChangeScene("Quit");
