@@ -11,10 +11,8 @@ public class enemy_mover : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector2 pos = transform.position;
         // Moves 0.1 units left per frame, so speed depends on frame rate.
-        pos = new Vector2(transform.position.x - 0.1f, transform.position.y);
-        transform.position = pos;
+        transform.position = new Vector2(transform.position.x - 0.1f, transform.position.y);
     }
 
     private void OnCollisionEnter2D(Collision2D other)
