@@ -21,7 +21,7 @@ public class EnemyBehavior : MonoBehaviour
         if (other.gameObject.tag == "Player")
         {
             // Takes one HP per contact; the player object must carry PlayerHP.
-            other.gameObject.GetComponent<PlayerHP>().LoseHealth(1); ;
+            other.gameObject.GetComponent<PlayerHP>().LoseHealth(1);
         }
 
     }
